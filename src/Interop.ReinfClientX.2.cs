@@ -155,4 +155,28 @@ namespace ReinfClientX
         [global::System.Runtime.InteropServices.DispId(206)]
         public virtual extern  int Count();
     }
+    internal sealed partial class IspdReinfClientXEvents_EventProvider
+    {
+        /// <summary>
+        /// Run by Dispose through reflection, or by the collector. Before Init the connection point
+        /// is null and there is nothing to detach; a sink whose cookie is still zero was never advised.
+        /// </summary>
+        ~IspdReinfClientXEvents_EventProvider()
+        {
+            if (m_ConnectionPoint == null)
+            {
+                return;
+            }
+            foreach (IspdReinfClientXEvents_SinkHelper sink in m_aEventSinkHelpers)
+            {
+                if (sink.m_dwCookie != 0)
+                {
+                    m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                }
+            }
+            m_aEventSinkHelpers.Clear();
+            Marshal.ReleaseComObject(m_ConnectionPoint);
+            m_ConnectionPoint = null;
+        }
+    }
 }

@@ -604,4 +604,137 @@ namespace ReinfClientX
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int CountInfoCRTom();
     }
+    
+    [ComImport()]
+    [Guid("92185AC8-F18A-4A53-86A3-3B1E0837095B")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IspdReinfClientXEvents
+    {
+    }
+    
+    [ComEventInterface(typeof(IspdReinfClientXEvents), typeof(IspdReinfClientXEvents_EventProvider))]
+    public interface IspdReinfClientXEvents_Event
+    {
+    }
+    
+    [ComImport()]
+    [Guid("C77658AC-00A3-4D33-BED7-88D1F1A23539")]
+    [CoClass(typeof(torneriaReinfClientXClass))]
+    public interface torneriaReinfClientX : IspdReinfClientX, IspdReinfClientXEvents_Event
+    {
+    }
+    
+    [ComImport()]
+    [Guid("2B537B30-A4B1-481D-956C-76A53E6AC153")]
+    [CoClass(typeof(torneriaReinfRetConsultarLoteClass))]
+    public interface torneriaReinfRetConsultarLote : IspdReinfRetConsultarLote
+    {
+    }
+    
+    [ComImport()]
+    [Guid("DCDA5794-0235-4EF3-AAC5-866097B4D828")]
+    [CoClass(typeof(torneriaReinfRetConsultarLoteItemClass))]
+    public interface torneriaReinfRetConsultarLoteItem : IspdReinfRetConsultarLoteItem
+    {
+    }
+    
+    [ComImport()]
+    [Guid("B3EADAD7-4911-44C7-99DE-93BC14D9D4F9")]
+    [CoClass(typeof(torneriaR5001Class))]
+    public interface torneriaR5001 : IspdR5001
+    {
+    }
+    
+    [ComImport()]
+    [Guid("872BD504-19CB-4232-A4F9-A37D56A82AA4")]
+    [CoClass(typeof(torneriaR5011Class))]
+    public interface torneriaR5011 : IspdR5011
+    {
+    }
+    
+    [ComImport()]
+    [Guid("45D4688C-D2C5-4EC8-B13B-65FEF41AC629")]
+    [CoClass(typeof(torneriaRTomR5001Class))]
+    public interface torneriaRTomR5001 : IspdRTomR5001
+    {
+    }
+    
+    [ComImport()]
+    [Guid("1DD33A5F-92CD-422C-ADB3-60321E4B2352")]
+    [CoClass(typeof(torneriaRTomR5011Class))]
+    public interface torneriaRTomR5011 : IspdRTomR5011
+    {
+    }
+    
+    [ComImport()]
+    [Guid("47B3363E-EA81-420B-B287-AF025A7E037B")]
+    public interface torneriaReinfRetEnviarLoteEventos
+    {
+    }
+    
+    [ComImport()]
+    [Guid("4EDE29A2-1E91-4105-A7BE-CA4DEA86E95A")]
+    public interface torneriaReinfRetConsultarLoteOcorrenciaEnvio
+    {
+    }
+    
+    [ComImport()]
+    [Guid("26580DB9-8B67-4DD3-BFED-70D585330B22")]
+    public interface torneriaRComlR5001
+    {
+    }
+    
+    [ComImport()]
+    [Guid("B72BD5B7-556F-4374-BD7F-BE9ED2EC15FD")]
+    public interface torneriaRAquisR5001
+    {
+    }
+    
+    [ComImport()]
+    [Guid("09492441-E3F6-4457-88A6-7FB8B38B3C52")]
+    public interface torneriaRCPRBR5001
+    {
+    }
+    
+    [ComImport()]
+    [Guid("A1D8CFA3-52D1-43BA-9B45-BCF00059BDE5")]
+    public interface torneriaRPrestR5001
+    {
+    }
+    
+    [ComImport()]
+    [Guid("05FC39F5-FC02-4AD5-B6FC-F7992C127279")]
+    public interface torneriaRRecRepADR5001
+    {
+    }
+    
+    [ComImport()]
+    [Guid("CDBCB0AA-ED53-4A31-B582-EE09D39B1D33")]
+    public interface torneriaRRecEspetDespR5001
+    {
+    }
+    
+    [ComImport()]
+    [Guid("77BF9256-B004-4F5D-8464-F08B725B2992")]
+    public interface torneriaRCPRBR5011
+    {
+    }
+    
+    [ComImport()]
+    [Guid("9C704731-6C54-4864-BAE3-C646505637D6")]
+    public interface torneriaRPrestR5011
+    {
+    }
+    
+    [ComImport()]
+    [Guid("FFAD2209-C1AA-4313-93A4-653F62574066")]
+    public interface torneriaRRecRepADR5011
+    {
+    }
+    
+    [ComImport()]
+    [Guid("29CE5B27-957A-42D2-9CDD-BCC00F9647F4")]
+    public interface torneriaRAquisR5011
+    {
+    }
 }
