@@ -92,13 +92,13 @@ namespace ReinfClientX
     }
     
     /// <summary>
-    /// TypeLibType 4160 is FDispatchable (0x1000) plus FDual (0x40). The DispId on each member is
+    /// FDispatchable plus FDual marks a dual interface. The DispId on each member is
     /// the dispatch id the component expects. Declaration order here differs from DispId order, so
     /// keep each member tied to its DispId rather than to its position.
     /// </summary>
     [ComImport()]
     [Guid("B3EADAD7-4911-44C7-99DE-93BC14D9D4F9")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IspdR5001
     {
         
@@ -183,7 +183,7 @@ namespace ReinfClientX
     /// </summary>
     [ComImport()]
     [Guid("872BD504-19CB-4232-A4F9-A37D56A82AA4")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IspdR5011
     {
         
@@ -244,7 +244,7 @@ namespace ReinfClientX
     
     [ComImport()]
     [Guid("45D4688C-D2C5-4EC8-B13B-65FEF41AC629")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IspdRTomR5001
     {
         
@@ -255,7 +255,7 @@ namespace ReinfClientX
     
     [ComImport()]
     [Guid("1DD33A5F-92CD-422C-ADB3-60321E4B2352")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IspdRTomR5011
     {
         
@@ -266,7 +266,7 @@ namespace ReinfClientX
     
     [ComImport()]
     [Guid("C77658AC-00A3-4D33-BED7-88D1F1A23539")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IspdReinfClientX
     {
         
@@ -377,7 +377,7 @@ namespace ReinfClientX
     
     [ComImport()]
     [Guid("2B537B30-A4B1-481D-956C-76A53E6AC153")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IspdReinfRetConsultarLote
     {
         
@@ -402,7 +402,7 @@ namespace ReinfClientX
     
     [ComImport()]
     [Guid("DCDA5794-0235-4EF3-AAC5-866097B4D828")]
-    [TypeLibType(((short)(4160)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IspdReinfRetConsultarLoteItem
     {
         
