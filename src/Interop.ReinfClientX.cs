@@ -40,14 +40,13 @@ namespace ReinfClientX
         {
             IConnectionPoint tmp = null;
             // This is the IID of the COM source interface whose events this provider forwards.
-            // FindConnectionPoint matches it byte for byte against what the component advertises,
-            // so it has to stay identical to the events interface GUID in the type library.
-            Guid g = new Guid(new Byte[] {200, 90, 24, 146, 138, 241, 83, 74, 134, 163, 59, 30, 8, 55, 9, 91});
+            // FindConnectionPoint matches it byte for byte against what the component advertises.
+            Guid g = typeof(IspdReinfClientXEvents).GUID;
             // If the component does not expose this source interface, the COM call returns a
             // failure HRESULT. Interop raises that as an exception, so m_ConnectionPoint and the
             // sink list are never assigned.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = ((IConnectionPoint)(tmp));
+            m_ConnectionPoint = tmp;
             // The sink list starts empty here, not in the constructor. Any path that reads
             // m_aEventSinkHelpers before Init has run will therefore see null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
